@@ -41,6 +41,7 @@ namespace MyNotepad
             this.tbxFoundKey.Name = "tbxFoundKey";
             this.tbxFoundKey.Size = new System.Drawing.Size(206, 21);
             this.tbxFoundKey.TabIndex = 1;
+            this.tbxFoundKey.TextChanged += new System.EventHandler(this.tbxFoundKey_TextChanged);
             // 
             // btnFound
             // 
@@ -71,6 +72,7 @@ namespace MyNotepad
             this.cbxUpperLower.TabIndex = 4;
             this.cbxUpperLower.Text = "区分大小写(&C)";
             this.cbxUpperLower.UseVisualStyleBackColor = true;
+            this.cbxUpperLower.CheckedChanged += new System.EventHandler(this.tbxFoundKey_TextChanged);
             // 
             // groupBox1
             // 

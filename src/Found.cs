@@ -26,6 +26,7 @@ namespace MyNotepad
             if (!load)
             {
                 LoadIndex();
+                load = true;
             }
 
             // Once foundIndex passes the last entry, further clicks change nothing.
@@ -68,19 +69,31 @@ namespace MyNotepad
             Default frm = (Default)this.Owner;
             int len = tbxFoundKey.Text.Length;
             int start = frm.tbxContent.SelectionStart;
+            Parts.Clear();
+            foundIndex = 0;
 
-            // Escape makes the key match literally; IgnoreCase ignores letter case.
-            String[] parts = System.Text.RegularExpressions.Regex.Split(frm.tbxContent.Text, System.Text.RegularExpressions.Regex.Escape(tbxFoundKey.Text), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            // Escape makes the key match literally; IgnoreCase ignores letter case unless
+            // 区分大小写 is ticked.
+            String[] parts = System.Text.RegularExpressions.Regex.Split(frm.tbxContent.Text, System.Text.RegularExpressions.Regex.Escape(tbxFoundKey.Text), cbxUpperLower.Checked ? System.Text.RegularExpressions.RegexOptions.None : System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             int intPart = 0;
             // Each piece's end is where the next match starts. For text "abXabY" and key "ab", the
-            // pieces are "", "X", "Y" and Parts gets 0, 3, 6; the last entry is the text length,
-            // not a match.
+            // pieces are "", "X", "Y" and Parts gets 0, 3; the end of the last piece is the text
+            // length, not a match, so it is dropped.
             foreach (string part in parts)
             {
                 intPart += part.Length;
                 Parts.Add(intPart);
                 intPart += len;
             }
+            Parts.RemoveAt(Parts.Count - 1);
+        }
+
+        /// <summary>
+        /// A new key or 区分大小写 choice makes the next click start over with new matches.
+        /// </summary>
+        private void tbxFoundKey_TextChanged(object sender, EventArgs e)
+        {
+            load = false;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
