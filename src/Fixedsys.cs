@@ -39,6 +39,12 @@ namespace MyNotepad
             else return true;
         }
 
+        /// <summary>
+        /// A font from a PrivateFontCollection is usable only while that collection lives, so the
+        /// last one loaded is kept here.
+        /// </summary>
+        private static PrivateFontCollection myFonts;
+
         public static Font GetFixedsysFont()
         {
             return GetFixedsysFont(12);
@@ -51,7 +57,7 @@ namespace MyNotepad
         /// </summary>
         public static Font GetFixedsysFont(float size)
         {
-            PrivateFontCollection myFonts = new PrivateFontCollection();
+            myFonts = new PrivateFontCollection();
             
             myFonts.AddFontFile(Application.StartupPath + "\\FSEX300.ttf");
 
