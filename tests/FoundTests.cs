@@ -9,10 +9,12 @@ namespace MyNotepad.Tests
     {
         /// <summary>
         /// The test host runs from the SDK's folder, which Application.StartupPath names, so the
-        /// font stand-in is put there before a Default is made.
+        /// font stand-in is put there before a Default is made. Default lists the documents of a
+        /// fresh database.
         /// </summary>
         internal static Default NewDefault()
         {
+            DbTests.MakeDatabase();
             File.Copy("FSEX300.ttf", Application.StartupPath + "/FSEX300.ttf", true);
             return new Default();
         }
