@@ -28,6 +28,8 @@ namespace MyNotepad
             this.menuAllDocs = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRecentDocs = new System.Windows.Forms.ToolStripMenuItem();
             this.menuHotDocs = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFormat = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSetupFont = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.dgvDocs = new System.Windows.Forms.DataGridView();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -49,6 +51,7 @@ namespace MyNotepad
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFile,
             this.menuEdit,
+            this.menuFormat,
             this.menuView});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -111,6 +114,19 @@ namespace MyNotepad
             this.menuFound.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
             this.menuFound.Text = "查找(&F)";
             this.menuFound.Click += new System.EventHandler(this.menuFound_Click);
+            // 
+            // menuFormat
+            // 
+            this.menuFormat.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuSetupFont});
+            this.menuFormat.Name = "menuFormat";
+            this.menuFormat.Text = "格式(&O)";
+            // 
+            // menuSetupFont
+            // 
+            this.menuSetupFont.Name = "menuSetupFont";
+            this.menuSetupFont.Text = "安装字体(&I)";
+            this.menuSetupFont.Click += new System.EventHandler(this.menuSetupFont_Click);
             // 
             // menuView
             // 
@@ -253,6 +269,8 @@ namespace MyNotepad
         private System.Windows.Forms.ToolStripMenuItem menuExit;
         private System.Windows.Forms.ToolStripMenuItem menuEdit;
         private System.Windows.Forms.ToolStripMenuItem menuFound;
+        private System.Windows.Forms.ToolStripMenuItem menuFormat;
+        private System.Windows.Forms.ToolStripMenuItem menuSetupFont;
         private System.Windows.Forms.ToolStripMenuItem menuView;
         private System.Windows.Forms.ToolStripMenuItem menuAllDocs;
         private System.Windows.Forms.ToolStripMenuItem menuRecentDocs;

@@ -105,6 +105,14 @@ namespace MyNotepad
             new Found().Show(this);
         }
 
+        private void menuSetupFont_Click(object sender, EventArgs e)
+        {
+            if (!Fixedsys.SetupFont())
+            {
+                MessageBox.Show("字体安装失败。");
+            }
+        }
+
         private void menuAllDocs_Click(object sender, EventArgs e)
         {
             ShowDocs(db.GetDoc);
