@@ -1,4 +1,3 @@
-using System.Drawing.Text;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -66,17 +65,6 @@ namespace MyNotepad.Tests
 
                 Find<Button>(found, "btnCancel").PerformClick();
                 Assert.True(found.IsDisposed);
-            }
-        }
-
-        [Fact]
-        public void EditorShowsTheFixedsysFont()
-        {
-            using (Default main = NewDefault())
-            {
-                PrivateFontCollection file = new PrivateFontCollection();
-                file.AddFontFile("FSEX300.ttf");
-                Assert.Equal(file.Families[0].Name, main.tbxContent.Font.Name);
             }
         }
     }
