@@ -23,7 +23,7 @@ namespace MyNotepad
             Default frm = (Default)Owner;
             int len = tbxFoundKey.Text.Length;
             int tart;
-            if (!load)
+            if (!load || loadText != frm.tbxContent.Text)
             {
                 LoadIndex();
                 load = true;
@@ -62,6 +62,10 @@ namespace MyNotepad
         }
 
         private bool load = false;
+        /// <summary>
+        /// The text that Parts was loaded from; an edit since then makes the next click load again.
+        /// </summary>
+        private string loadText;
         private int foundIndex = 0;
 
         private void LoadIndex()
@@ -71,6 +75,7 @@ namespace MyNotepad
             int start = frm.tbxContent.SelectionStart;
             Parts.Clear();
             foundIndex = 0;
+            loadText = frm.tbxContent.Text;
 
             // Escape makes the key match literally; IgnoreCase ignores letter case unless
             // 区分大小写 is ticked.

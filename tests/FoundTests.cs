@@ -24,7 +24,7 @@ namespace MyNotepad.Tests
         }
 
         [Fact]
-        public void FindNextWalksMatchesAndStartsOverOnNewKeyOrCase()
+        public void FindNextWalksMatchesAndStartsOverOnNewKeyCaseOrText()
         {
             using (Default main = NewDefault())
             {
@@ -62,6 +62,10 @@ namespace MyNotepad.Tests
                 next.PerformClick();
                 Assert.Equal(5, main.tbxContent.SelectionStart);
                 Assert.Equal(1, main.tbxContent.SelectionLength);
+
+                main.tbxContent.Text = "aY";
+                next.PerformClick();
+                Assert.Equal(1, main.tbxContent.SelectionStart);
 
                 Find<Button>(found, "btnCancel").PerformClick();
                 Assert.True(found.IsDisposed);
