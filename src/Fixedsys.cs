@@ -30,10 +30,13 @@ namespace MyNotepad
 
             InstalledFontCollection ifc = new InstalledFontCollection();
             FontFamily[] fonts = ifc.Families;
+            // One box lists every installed family.
+            string names = "";
             foreach (FontFamily ff in fonts)
             {
-                MessageBox.Show(ff.Name);
+                names += (names == "" ? "" : ", ") + ff.Name;
             }
+            MessageBox.Show(names);
 
             if (result == 0) return false;
             else return true;

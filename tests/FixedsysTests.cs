@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing.Text;
 using System.IO;
 using System.Linq;
@@ -27,19 +28,25 @@ namespace MyNotepad.Tests
         [Fact]
         public void SetupFontInstallsTheDeviceFontAndFailsWithoutIt()
         {
-            // SetupFont shows a message box for each installed family; the timer closes them.
+            // SetupFont shows one message box that lists the installed families; the timer closes it.
+            HashSet<Form> boxes = new HashSet<Form>();
             using (Timer closer = new Timer())
             {
                 closer.Interval = 10;
                 closer.Tick += (sender, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray()) box.Close();
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        boxes.Add(box);
+                        box.Close();
+                    }
                 };
                 closer.Start();
 
                 Directory.CreateDirectory("SDMEM");
                 File.Copy("FSEX300.ttf", "SDMEM/MSYH.TTF", true);
                 Assert.True(Fixedsys.SetupFont());
+                Assert.Single(boxes);
                 Assert.Contains(FamilyOf("SDMEM/MSYH.TTF"), new InstalledFontCollection().Families.Select(family => family.Name));
 
                 Directory.Delete("SDMEM", true);
