@@ -22,7 +22,7 @@ namespace MyNotepad
             // The owner must be a Default form; any other owner makes this cast throw.
             Default frm = (Default)Owner;
             int len = tbxFoundKey.Text.Length;
-            int tart;
+            int start;
             if (!load || loadText != frm.tbxContent.Text)
             {
                 LoadIndex();
@@ -32,9 +32,9 @@ namespace MyNotepad
             // Once foundIndex passes the last entry, further clicks change nothing.
             if (foundIndex < Parts.Count)
             {
-                tart = Parts[foundIndex];
+                start = Parts[foundIndex];
 
-                frm.tbxContent.SelectionStart = tart;
+                frm.tbxContent.SelectionStart = start;
                 frm.tbxContent.SelectionLength = len;
                 foundIndex++;
             }
